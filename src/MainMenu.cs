@@ -29,7 +29,7 @@ public class MainMenu : MonoBehaviour {
 			Chartboost.cacheInterstitial(CBLocation.Default);
 		}
 		
-		AdMob.createBanner("YOUR_ADMOB_BANNER_UNIT_ID", "YOUR_ADMOB_BANNER_UNIT_ID", AdMobBanner.SMART_BANNER, AdMobLocation.BOTTOM_CENTER);
+		AdMob.createBanner("YOUR_ADMOB_BANNER_UNIT_ID", "YOUR_ADMOB_BANNER_UNIT_ID", AdMobBanner.SmartBanner, AdMobLocation.BottomCenter);
 	}
 	
 	// Update is called once per frame

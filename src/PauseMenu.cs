@@ -141,7 +141,7 @@ public class PauseMenu : MonoBehaviour
 		}
 		// Removes the banner created by MenuButton.showPauseMenu.
 		AdMob.destroyBanner ();
-		if(GameObject.Find("SoundOn").audio.isPlaying)
+		if(!GameObject.Find("SoundOn").audio.isPlaying)
 			GameObject.Find("SoundOn").audio.Play();
 	}
 }
