@@ -19,10 +19,7 @@ namespace UnityEngine
 		/// <summary>Keeps the root of the target's object through level loads.</summary>
 		public static void DontDestroyOnLoad(Object target)
 		{
-			GameObject o = target as GameObject ?? ((Component)target).gameObject;
-			while (o.transform.parent != null)
-				o = o.transform.parent.gameObject;
-			o.kept = true;
+			Engine.Root(target as GameObject ?? ((Component)target).gameObject).kept = true;
 		}
 
 		public override string ToString() { return name; }
