@@ -48,12 +48,14 @@ public class AudioControl : MonoBehaviour {
 			
 			soundSetting = PlayerPrefs.GetString("SoundOn", "notSet");
 			
-			AudioListener.pause = true;
+			AudioListener.pause = false;
 			AudioListener.volume = 0.4f;
 			if (renderer)
 				renderer.enabled = true;
 			
 			Debug.Log("4");
+			
+			audio.Play();
 			
 		}
 	}
@@ -65,6 +67,8 @@ public class AudioControl : MonoBehaviour {
 		{
 			Ray r = UIcamera.ScreenPointToRay(Input.mousePosition);
 			RaycastHit2D hit = Physics2D.Raycast(r.origin,r.direction);
+			if(hit.transform == null)
+				return;
 			if(hit.transform.name == "SoundOn" && PlayerPrefs.GetString("SoundOn") == "true")
 			{
 				GameObject sound = GameObject.Find("SoundOn");
@@ -89,6 +93,8 @@ public class AudioControl : MonoBehaviour {
 
 				PlayerPrefs.SetString("SoundOn", "true");
 				Debug.Log("6");
+				if(!audio.isPlaying)
+					audio.Play();
 			}
 		}
 	}

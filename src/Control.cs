@@ -59,7 +59,7 @@ public class Control : MonoBehaviour
 		}
 		
 		// Movement is 0.2 units per frame while a button is held, so speed depends on frame rate.
-		if(Input.GetMouseButton(0))
+		if(Input.GetMouseButton(0) && hit.transform != null)
 		{
 			if(hit.transform.name == "Arrow_White_Special_Up")
 			{

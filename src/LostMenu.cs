@@ -46,6 +46,8 @@ public class LostMenu : MonoBehaviour
 		{
 			Ray ray = UIcam.ScreenPointToRay (Input.mousePosition);
 			RaycastHit2D hit = Physics2D.Raycast (ray.origin, ray.direction);
+			if(hit.transform == null)
+				return;
 			
 			if(hit.transform.name == "RETRY_BUTTON"){
 				GameObject.Find("RETRY_BUTTON").transform.localScale = new Vector3(1.25f, 1.25f, 1.25f);
@@ -61,6 +63,8 @@ public class LostMenu : MonoBehaviour
 		{
 			Ray ray = UIcam.ScreenPointToRay (Input.mousePosition);
 			RaycastHit2D hit = Physics2D.Raycast (ray.origin, ray.direction);
+			if(hit.transform == null)
+				return;
 			
 			Debug.Log(hit.transform.name);
 			

@@ -39,6 +39,8 @@ public class MainMenu : MonoBehaviour {
 		{
 			Ray r = UIcamera.ScreenPointToRay(Input.mousePosition);
 			RaycastHit2D hit = Physics2D.Raycast(r.origin, r.direction);
+			if(hit.transform == null)
+				return;
 
 			if(hit.transform.name == "GameStartButton")
 			{
@@ -57,6 +59,8 @@ public class MainMenu : MonoBehaviour {
 		{
 			Ray r = UIcamera.ScreenPointToRay(Input.mousePosition);
 			RaycastHit2D hit = Physics2D.Raycast(r.origin, r.direction);
+			if(hit.transform == null)
+				return;
 
 			if(hit.transform.name == "GameStartButton" && isDone == true)
 			{

@@ -50,6 +50,8 @@ public class MenuButton : MonoBehaviour
 		{
 			Ray ray = UIcam.ScreenPointToRay (Input.mousePosition);
 			RaycastHit2D hit = Physics2D.Raycast (ray.origin, ray.direction);
+			if(hit.transform == null)
+				return;
 			
 			if(hit.transform.name == "MENU_BUTTON"){
 				Debug.Log("clicked");
@@ -61,11 +63,14 @@ public class MenuButton : MonoBehaviour
 		{
 			Ray ray = UIcam.ScreenPointToRay (Input.mousePosition);
 			RaycastHit2D hit = Physics2D.Raycast (ray.origin, ray.direction);
+			if(hit.transform == null)
+				return;
 			
 			if(hit.transform.name == "MENU_BUTTON" && isDone)
 			{
 				menuButton.transform.localScale = new Vector3(1f, 1f, 1f);
 				dogCheck();
+				isDone = false;
 			}
 			
 		}

@@ -46,6 +46,8 @@ public class PauseMenu : MonoBehaviour
 		{
 			Ray ray = UIcam.ScreenPointToRay (Input.mousePosition);
 			RaycastHit2D hit = Physics2D.Raycast (ray.origin, ray.direction);
+			if(hit.transform == null)
+				return;
 			
 			if(hit.transform.name == "CONTINUE_BUTTON"){
 				GameObject.Find("CONTINUE_BUTTON").transform.localScale = new Vector3(1.25f, 1.25f, 1.25f);
@@ -66,6 +68,8 @@ public class PauseMenu : MonoBehaviour
 		{
 			Ray ray = UIcam.ScreenPointToRay (Input.mousePosition);
 			RaycastHit2D hit = Physics2D.Raycast (ray.origin, ray.direction);
+			if(hit.transform == null)
+				return;
 			
 			Debug.Log(hit.transform.name);
 			
@@ -73,6 +77,7 @@ public class PauseMenu : MonoBehaviour
 			{
 				GameObject.Find("CONTINUE_BUTTON").transform.localScale = new Vector3(1.3f, 1.3f, 1.3f);
 				dogCheck();
+				isDone = false;
 			}else if(hit.transform.name == "RESTART_BUTTON" && isDone)
 			{
 				GameObject.Find("RESTART_BUTTON").transform.localScale = new Vector3(1.3f, 1.3f, 1.3f);

@@ -22,6 +22,8 @@ public class RatingMenu : MonoBehaviour
 		if (Input.GetMouseButtonDown (0)) {
 			Ray ray = UIcam.ScreenPointToRay (Input.mousePosition);
 			RaycastHit2D hit = Physics2D.Raycast (ray.origin, ray.direction);
+			if (hit.transform == null)
+				return;
 			if (hit.transform.name == "RATE_BUTTON") {
 				GameObject.Find ("RATE_BUTTON").transform.localScale = new Vector3 (0.95f, 0.95f, 0.95f);
 				isDone = true;
@@ -31,6 +33,8 @@ public class RatingMenu : MonoBehaviour
 			
 			Ray ray = UIcam.ScreenPointToRay (Input.mousePosition);
 			RaycastHit2D hit = Physics2D.Raycast (ray.origin, ray.direction);
+			if (hit.transform == null)
+				return;
 			
 			Debug.Log (hit.transform.name);
 			
@@ -38,6 +42,7 @@ public class RatingMenu : MonoBehaviour
 				GameObject.Find ("RATE_BUTTON").transform.localScale = new Vector3 (1f, 1f, 1f);
 				
 				EtceteraAndroid.openReviewPageInPlayStore (false);
+				isDone = false;
 			}else if (hit.transform.name == "close_popup_x"){
 				endGame();
 			}

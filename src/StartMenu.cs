@@ -32,6 +32,8 @@ public class StartMenu : MonoBehaviour
 		{
 			Ray ray = UIcam.ScreenPointToRay (Input.mousePosition);
 			RaycastHit2D hit = Physics2D.Raycast (ray.origin, ray.direction);
+			if(hit.transform == null)
+				return;
 			
 			// The press scales the button to 0.95. The release on START_BUTTON starts the game
 			// only after a press on it.
@@ -44,6 +46,8 @@ public class StartMenu : MonoBehaviour
 		{
 			Ray ray = UIcam.ScreenPointToRay (Input.mousePosition);
 			RaycastHit2D hit = Physics2D.Raycast (ray.origin, ray.direction);
+			if(hit.transform == null)
+				return;
 			
 			Debug.Log(hit.transform.name);
 			

@@ -45,7 +45,7 @@ public class Timer : MonoBehaviour
 		    // "01:15".
 		    float fminutes = Mathf.Floor(time / 60);
 		    minutes = fminutes.ToString("00");
-		    seconds = (time % 60).ToString("00");
+		    seconds = Mathf.Floor(time % 60).ToString("00");
 			
 		    // Assign the countdown timer variable the value from our countdown variable.
 		    timer.GetComponent<TextMesh>().text = (minutes + ":" + seconds);

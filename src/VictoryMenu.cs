@@ -16,6 +16,8 @@ public class VictoryMenu : MonoBehaviour {
 		{
 			Ray r = UIcam.ScreenPointToRay(Input.mousePosition);
 			RaycastHit2D hit = Physics2D.Raycast(r.origin, r.direction);
+			if(hit.transform == null)
+				return;
 
 			if(hit.transform.name == "OK_BUTTON")
 			{
@@ -28,6 +30,8 @@ public class VictoryMenu : MonoBehaviour {
 		{
 			Ray r = UIcam.ScreenPointToRay(Input.mousePosition);
 			RaycastHit2D hit = Physics2D.Raycast(r.origin, r.direction);
+			if(hit.transform == null)
+				return;
 			Debug.Log(hit.transform.name);
 
 			if(hit.transform.name == "OK_BUTTON" && isDone == true)

@@ -40,8 +40,9 @@ public class JobTests : GameTest
 	{
 		Run("frames 3");
 		Assert.Equal("true", PlayerPrefs.GetString("SoundOn"));
-		Assert.True(AudioListener.pause);
+		Assert.False(AudioListener.pause);
 		Assert.Equal(0.4f, AudioListener.volume);
+		Assert.True(Playing("SoundOn"));
 		Run("click SoundOn");
 		Assert.Equal("false", PlayerPrefs.GetString("SoundOn"));
 		Assert.Equal(0, AudioListener.volume);
@@ -107,7 +108,8 @@ public class JobTests : GameTest
 		StartRound();
 		Run("frames 4560");
 		Forget();
-		Run("click RETRY_BUTTON");
+		Run("click nothing", "click RETRY_BUTTON");
+		Assert.Equal(0, Printed("Exception"));
 		Assert.Equal(1, Printed("banner removed"));
 		Assert.Equal(1, Printed("level Game loaded"));
 		Run("frames 1", "click START_BUTTON", "frames 4560");

@@ -5,13 +5,14 @@ using Xunit;
 public class RuleTests : GameTest
 {
 	[Fact]
-	public void ReleaseWithoutAPressDoesNothingAndAClickOnEmptySpaceIsAnError()
+	public void ReleaseWithoutAPressDoesNothingAndEmptySpaceIsIgnored()
 	{
-		Run("frames 3", "down nothing", "up GameStartButton");
+		Run("frames 3", "down nothing", "up GameStartButton", "click nothing");
 		Assert.Equal(0, Printed("level Game loaded"));
-		Assert.NotEqual(0, Printed("NullReferenceException: Object reference not set to an instance of an object. (MainMenu.Update)"));
-		Run("click GameStartButton");
+		Run("click GameStartButton", "frames 1", "click nothing", "click START_BUTTON", "hold nothing 2", "click MENU_BUTTON", "click nothing");
 		Assert.Equal(1, Printed("level Game loaded"));
+		Assert.True(Logic.GamePaused);
+		Assert.Equal(0, Printed("Exception"));
 	}
 
 	[Fact]
@@ -60,6 +61,7 @@ public class RuleTests : GameTest
 		Assert.Equal(0, AudioListener.volume);
 		Assert.False(Any("SoundOn").renderer.enabled || Playing("SoundOn"));
 		Run("click SoundOn");
+		Assert.True(Playing("SoundOn"));
 		Engine.Start(Levels.First);
 		Run("frames 3");
 		Assert.False(AudioListener.pause);
