@@ -7,8 +7,8 @@ public class GameStart : MonoBehaviour {
 	{
 		Screen.orientation = ScreenOrientation.LandscapeLeft;
 		
-		GameObject thegameobject = GameObject.Find("LoadingScreen");
-		foreach(Transform child in thegameobject.transform) 
+		GameObject loadingScreen = GameObject.Find("LoadingScreen");
+		foreach(Transform child in loadingScreen.transform) 
 		{
 			child.gameObject.guiText.enabled = false;
 		}

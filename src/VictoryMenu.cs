@@ -55,8 +55,8 @@ public class VictoryMenu : MonoBehaviour {
 
 	void hideVictoryMenu()
 	{
-		GameObject thegameobject = GameObject.Find("VictoryMenu");
-		foreach(Transform child in thegameobject.transform)
+		GameObject victoryMenu = GameObject.Find("VictoryMenu");
+		foreach(Transform child in victoryMenu.transform)
 		{
 			child.gameObject.SetActive(false);
 		}
@@ -64,8 +64,8 @@ public class VictoryMenu : MonoBehaviour {
 
 	void showRateBox()
 	{
-		GameObject thegameobject = GameObject.Find("RatingMenu");
-		foreach(Transform child in thegameobject.transform)
+		GameObject ratingMenu = GameObject.Find("RatingMenu");
+		foreach(Transform child in ratingMenu.transform)
 		{
 			child.gameObject.SetActive(true);
 		}
