@@ -43,8 +43,7 @@ public class Timer : MonoBehaviour
 		    string minutes, seconds;
 		    // Example: time = 75.4 gives minutes "01" and seconds 15.4 formatted as "15", shown as
 		    // "01:15".
-		    float fminutes = Mathf.Floor(time / 60);
-		    minutes = fminutes.ToString("00");
+		    minutes = Mathf.Floor(time / 60).ToString("00");
 		    seconds = Mathf.Floor(time % 60).ToString("00");
 			
 		    // Assign the countdown timer variable the value from our countdown variable.
